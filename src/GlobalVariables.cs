@@ -1,0 +1,10 @@
+public enum eGAME_STATE
+{
+    Playing,
+    LevelComplete
+}
+
+public class GlobalVariables
+{
+    public static eGAME_STATE mGameState;
+}
