@@ -33,7 +33,7 @@ public class iTween : MonoBehaviour
     // Linear from the scale at the end of the delay to (x, y).
     void Update ()
     {
-        if (args == null || Time.time < begin)
+        if (Time.time < begin)
             return;
         if (!moving) {
             moving = true;
@@ -42,6 +42,6 @@ public class iTween : MonoBehaviour
         float done = Math.Min (1, (Time.time - begin) / (float)args["time"]);
         gameObject.transform.localScale = new Vector3 { x = from.x + ((float)args["x"] - from.x) * done, y = from.y + ((float)args["y"] - from.y) * done, z = from.z };
         if (done == 1)
-            args = null;
+            scene.Remove (this);
     }
 }
