@@ -164,15 +164,15 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
            
             if (TrainSelectionHandler.Instance != null)
             {
-                // tempss carries the remaining video count as text, so "0" means the train is
+                // videosLeft carries the remaining video count as text, so "0" means the train is
                 // unlocked.
-                if (tempss == "0")
+                if (videosLeft == "0")
                 {
                     gameConfigs.mee.jarToast("Congratulations! train unlocked. Play with more trains..!");
                 }
                 else
                 {
-                    gameConfigs.mee.jarToast("Watch " + tempss + " more video's to Unlock the train");
+                    gameConfigs.mee.jarToast("Watch " + videosLeft + " more video's to Unlock the train");
                 }
             }
         }
@@ -180,5 +180,5 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
     }
 
 
-    public static string tempss;
+    public static string videosLeft;
 }

@@ -17,7 +17,7 @@ public class TrainSelectionHandler : MonoBehaviour
         selectedVideoType = videoType;
         if (videoType != 1) {
             videosToUnlock--;
-            GoogleMobileAdsDemoScript.tempss = videosToUnlock.ToString ();
+            GoogleMobileAdsDemoScript.videosLeft = videosToUnlock.ToString ();
         }
         GoogleMobileAdsDemoScript.mee.ShowRewardBasedVideo ();
     }
