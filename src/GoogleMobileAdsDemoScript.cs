@@ -52,9 +52,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         } else {
             Debug.Log ("--# IsVungle Avail??" + Vungle.isAdvertAvailable ());
             if (Vungle.isAdvertAvailable ()) {
-                var options1 = new Dictionary<string,object>();
-                options1["incentivized"] = true ;
-                Vungle.playAdWithOptions(options1);
+                var vungleOptions = new Dictionary<string,object>();
+                vungleOptions["incentivized"] = true ;
+                Vungle.playAdWithOptions(vungleOptions);
                 IwantVideoNow = false;
                 VideoOpened = true;
                 rotationID = 1;
@@ -86,9 +86,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
             if (IwantVideoNow && Vungle.isAdvertAvailable ()) {
                 print ("VideoLoaded Vungle received");
                
-                var options1 = new Dictionary<string,object>();
-                options1["incentivized"] = true ;
-                Vungle.playAdWithOptions(options1);
+                var vungleOptions = new Dictionary<string,object>();
+                vungleOptions["incentivized"] = true ;
+                Vungle.playAdWithOptions(vungleOptions);
                 VideoOpened = true;
                 IwantVideoNow = false;
 
